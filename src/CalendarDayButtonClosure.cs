@@ -1,4 +1,7 @@
 using System;
+using Avalonia.Controls.Primitives;
+using Avalonia.Media;
+using Avalonia.Styling;
 
 namespace CompiledAvaloniaXaml
 {
@@ -6,8 +9,11 @@ namespace CompiledAvaloniaXaml
     {
         public static unsafe class CalendarDayButtonClosure
         {
-            public static object BuildCalendarDayButtonStyle(IServiceProvider serviceProvider) => throw new NotImplementedException(); // STUB
-            public static object BuildCalendarDayButtonTheme(IServiceProvider serviceProvider) => throw new NotImplementedException(); // STUB
+            public static object BuildCalendarDayButtonStyle(IServiceProvider serviceProvider) => CalendarCellTheme(typeof(CalendarDayButton), serviceProvider,
+                State(x => x.Nesting().Class(":today"), (TemplatedControl.ForegroundProperty, Accent), (TemplatedControl.FontWeightProperty, FontWeight.Bold)),
+                State(x => x.Nesting().Class(":blackout"), (TemplatedControl.ForegroundProperty, Brushes.IndianRed)));
+
+            public static object BuildCalendarDayButtonTheme(IServiceProvider serviceProvider) => BasedOn(typeof(CalendarDayButton), serviceProvider, "SukiCalendarDayButtonStyle");
         }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using Avalonia.Controls;
+using Avalonia.Controls.Presenters;
 
 namespace CompiledAvaloniaXaml
 {
@@ -6,8 +8,14 @@ namespace CompiledAvaloniaXaml
     {
         public static unsafe class FlyoutPresenterClosure
         {
-            public static object BuildFlyoutPresenterStyle(IServiceProvider serviceProvider) => throw new NotImplementedException(); // STUB
-            public static object BuildFlyoutPresenterTheme(IServiceProvider serviceProvider) => throw new NotImplementedException(); // STUB
+            public static object BuildFlyoutPresenterStyle(IServiceProvider serviceProvider) => Theme(typeof(FlyoutPresenter), serviceProvider, &BuildFlyoutPresenterTemplate);
+
+            public static object BuildFlyoutPresenterTheme(IServiceProvider serviceProvider) => BasedOn(typeof(FlyoutPresenter), serviceProvider, "SukiFlyoutPresenterStyle");
+
+            static object BuildFlyoutPresenterTemplate(IServiceProvider serviceProvider)
+            {
+                return Framed(Bind(Part(serviceProvider, "PART_ContentPresenter", new ContentPresenter()), ContentPresenter.ContentProperty, ContentControl.ContentProperty));
+            }
         }
     }
 }

@@ -1,4 +1,9 @@
 using System;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Media;
+using Avalonia.Styling;
+using SukiUI;
 
 namespace CompiledAvaloniaXaml
 {
@@ -6,7 +11,19 @@ namespace CompiledAvaloniaXaml
     {
         public static unsafe class TextResetButtonClosure
         {
-            public static object BuildTextResetButtonTheme(IServiceProvider serviceProvider) => throw new NotImplementedException(); // STUB
+            public static object BuildTextResetButtonTheme(IServiceProvider serviceProvider)
+            {
+                var theme = Theme(typeof(TextResetButton), serviceProvider, &BuildTextResetButtonTemplate);
+                theme.Children.Add(State(x => x.Nesting().Class(":pointerover"), (Button.ForegroundProperty, Accent)));
+                return theme;
+            }
+
+            static object BuildTextResetButtonTemplate(IServiceProvider serviceProvider) => new Border
+            {
+                Background = Brushes.Transparent,
+                Padding = new Thickness(6, 0),
+                Child = new TextBlock { Text = "×", FontSize = 16 },
+            };
         }
     }
 }
