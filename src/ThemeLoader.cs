@@ -75,5 +75,12 @@ namespace CompiledAvaloniaXaml
             target[!property] = new TemplateBinding(source) { Mode = mode };
             return target;
         }
+
+        /// <summary>Binds each of <paramref name="properties"/> to the templated parent's same property.</summary>
+        internal static T BindSame<T>(T target, params AvaloniaProperty[] properties) where T : AvaloniaObject
+        {
+            foreach (var property in properties) Bind(target, property, property);
+            return target;
+        }
     }
 }

@@ -108,13 +108,6 @@ namespace CompiledAvaloniaXaml
 
             static Rectangle Divider(IServiceProvider serviceProvider, string name) =>
                 Part(serviceProvider, name, new Rectangle { Width = (double)Resource(serviceProvider, "TimePickerSpacerThemeWidth"), Fill = Brushes.Gray });
-
-            // Template-binds each property to the same property of the templated parent.
-            static T BindSame<T>(T target, params AvaloniaProperty[] properties) where T : AvaloniaObject
-            {
-                foreach (var property in properties) Bind(target, property, property);
-                return target;
-            }
         }
     }
 }

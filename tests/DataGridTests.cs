@@ -5,35 +5,26 @@ using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Controls.Shapes;
 using Avalonia.Data;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.VisualTree;
 using Example;
 using Xunit;
+using static Tests.TestApp;
 
 namespace Tests;
 
 public class DataGridTests
 {
     readonly Person[] people = { new() { Name = "Cy", Age = 41, Team = "A" }, new() { Name = "Ada", Age = 36, Team = "B" }, new() { Name = "Bo", Age = 52, Team = "A" } };
-    Window window;
 
     DataGrid Show(System.Collections.IEnumerable items)
     {
         var grid = new DataGrid { ItemsSource = items, Columns = { new DataGridTextColumn { Header = "Name", Binding = new Binding("Name") }, new DataGridTextColumn { Header = "Age", Binding = new Binding("Age") } } };
-        window = TestApp.Show(grid);
+        TestApp.Show(grid);
         return grid;
     }
 
     static T[] Shown<T>(Visual root) => root.GetVisualDescendants().Where(v => v.IsEffectivelyVisible).OfType<T>().ToArray();
-
-    void Click(Visual target)
-    {
-        var point = target.TranslatePoint(target.Bounds.Center - target.Bounds.Position, window).Value;
-        window.MouseDown(point, MouseButton.Left);
-        window.MouseUp(point, MouseButton.Left);
-    }
 
     [AvaloniaFact]
     public void ShowsHeadersAndEveryName() =>

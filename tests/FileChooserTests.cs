@@ -1,15 +1,12 @@
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using Avalonia;
 using Avalonia.Controls;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.Platform.Storage;
-using Avalonia.Threading;
 using Avalonia.VisualTree;
 using Xunit;
+using static Tests.TestApp;
 
 namespace Tests;
 
@@ -27,13 +24,6 @@ public class FileChooserTests
         var files = dialog.GetVisualDescendants().OfType<ListBox>().Last();
         var buttons = dialog.GetVisualDescendants().OfType<Button>().ToArray(); // up, refresh, Cancel, OK
         string[] Names() => files.GetVisualDescendants().OfType<TextBlock>().Where(t => Grid.GetColumn(t) == 1).Select(t => t.Text).ToArray();
-        void Click(Control control)
-        {
-            var point = control.TranslatePoint(new Point(4, 4), dialog).Value;
-            dialog.MouseDown(point, MouseButton.Left);
-            dialog.MouseUp(point, MouseButton.Left);
-            Dispatcher.UIThread.RunJobs();
-        }
         Assert.Equal(new[] { "sub", "a.txt", "b.txt" }, Names());
         Assert.Contains(files.GetVisualDescendants().OfType<PathIcon>(), p => p.Data != null && p.Data == ((ResourceDictionary)dialog.FindResource("Icons"))["Icon_Folder"]);
         Click(files.ContainerFromIndex(0));

@@ -8,20 +8,13 @@ using Avalonia.Input;
 using Avalonia.VisualTree;
 using SukiUI;
 using Xunit;
+using static Tests.TestApp;
 
 namespace Tests;
 
 public class InputTests
 {
     static T Find<T>(Visual visual) => visual.GetVisualDescendants().OfType<T>().First();
-
-    static void Click(Control control)
-    {
-        var window = (Window)control.GetVisualRoot();
-        var point = control.TranslatePoint(new Point(5, 5), window).Value;
-        window.MouseDown(point, MouseButton.Left);
-        window.MouseUp(point, MouseButton.Left);
-    }
 
     [AvaloniaFact]
     public void TypingFiltersAndPicks()

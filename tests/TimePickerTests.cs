@@ -3,11 +3,10 @@ using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
-using Avalonia.Headless;
 using Avalonia.Headless.XUnit;
-using Avalonia.Input;
 using Avalonia.VisualTree;
 using Xunit;
+using static Tests.TestApp;
 
 namespace Tests;
 
@@ -18,14 +17,6 @@ public class TimePickerTests
     static TimePicker Picker(string clock) => new() { SelectedTime = new TimeSpan(14, 5, 0), ClockIdentifier = clock };
 
     static string Texts(Control picker, params string[] parts) => string.Join(" ", parts.Select(part => Find<TextBlock>(picker, $"PART_{part}TextBlock").Text));
-
-    static void Click(Control control)
-    {
-        var root = (TopLevel)control.GetVisualRoot();
-        var point = control.TranslatePoint(new Rect(control.Bounds.Size).Center, root).Value;
-        root.MouseDown(point, MouseButton.Left);
-        root.MouseUp(point, MouseButton.Left);
-    }
 
     [AvaloniaFact]
     public void ShowsTimeOnEitherClockOrPlaceholder()
