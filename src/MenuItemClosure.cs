@@ -59,9 +59,5 @@ namespace CompiledAvaloniaXaml
             static Path Glyph(string data, int column) =>
                 Bind(new Path { Data = Geometry.Parse(data), StrokeThickness = 1.5, VerticalAlignment = VerticalAlignment.Center, [Grid.ColumnProperty] = column }, Path.StrokeProperty, MenuItem.ForegroundProperty);
         }
-
-        // The bordered pop-up box shared by the menu item and both flyout presenters.
-        private static Border Framed(Control content) =>
-            new() { Background = Brushes.White, BorderBrush = Brushes.Gray, BorderThickness = new Thickness(1), Padding = new Thickness(4), Child = new ScrollViewer { Content = content } };
     }
 }

@@ -76,6 +76,10 @@ namespace CompiledAvaloniaXaml
             return target;
         }
 
+        /// <summary>The bordered pop-up box shared by the menu item and both flyout presenters.</summary>
+        internal static Border Framed(Control content) =>
+            new() { Background = Brushes.White, BorderBrush = Brushes.Gray, BorderThickness = new Thickness(1), Padding = new Thickness(4), Child = new ScrollViewer { Content = content } };
+
         /// <summary>Binds each of <paramref name="properties"/> to the templated parent's same property.</summary>
         internal static T BindSame<T>(T target, params AvaloniaProperty[] properties) where T : AvaloniaObject
         {
