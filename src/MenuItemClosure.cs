@@ -33,8 +33,8 @@ namespace CompiledAvaloniaXaml
 
             static object BuildMenuItemTemplate(IServiceProvider serviceProvider)
             {
-                var gesture = Part(serviceProvider, "PART_InputGesture", new TextBlock { Margin = new Thickness(16, 0, 0, 0), [Grid.ColumnProperty] = 2 });
-                gesture[!TextBlock.TextProperty] = new TemplateBinding(MenuItem.InputGestureProperty) { Converter = (IValueConverter)Resource(serviceProvider, "KeyGestureConverter") };
+                var gesture = Bind(Part(serviceProvider, "PART_InputGesture", new TextBlock { Margin = new Thickness(16, 0, 0, 0), [Grid.ColumnProperty] = 2 }),
+                    TextBlock.TextProperty, MenuItem.InputGestureProperty, converter: (IValueConverter)Resource(serviceProvider, "KeyGestureConverter"));
                 var header = Part(serviceProvider, "PART_HeaderPresenter", new ContentPresenter { RecognizesAccessKey = true, [Grid.ColumnProperty] = 1 });
                 Bind(Bind(header, ContentPresenter.ContentProperty, MenuItem.HeaderProperty), ContentPresenter.ContentTemplateProperty, MenuItem.HeaderTemplateProperty);
                 var row = new Border

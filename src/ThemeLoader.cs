@@ -3,6 +3,7 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
 using Avalonia.Data;
+using Avalonia.Data.Converters;
 using Avalonia.Markup.Xaml.MarkupExtensions;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Markup.Xaml.XamlIl.Runtime;
@@ -70,9 +71,9 @@ namespace CompiledAvaloniaXaml
         }
 
         /// <summary>Binds <paramref name="property"/> of <paramref name="target"/> to the templated parent's <paramref name="source"/>.</summary>
-        internal static T Bind<T>(T target, AvaloniaProperty property, AvaloniaProperty source, BindingMode mode = BindingMode.Default) where T : AvaloniaObject
+        internal static T Bind<T>(T target, AvaloniaProperty property, AvaloniaProperty source, BindingMode mode = BindingMode.Default, IValueConverter converter = null) where T : AvaloniaObject
         {
-            target[!property] = new TemplateBinding(source) { Mode = mode };
+            target[!property] = new TemplateBinding(source) { Mode = mode, Converter = converter };
             return target;
         }
 

@@ -41,7 +41,7 @@ namespace CompiledAvaloniaXaml
                 Bind(headerPresenter, ContentPresenter.ContentTemplateProperty, HeaderedItemsControl.HeaderTemplateProperty);
                 Grid.SetColumn(headerPresenter, 1);
                 var header = Part(serviceProvider, "PART_Header", new Grid { ColumnDefinitions = new("20,*"), Children = { expander, headerPresenter } });
-                header[!Control.MarginProperty] = new TemplateBinding(TreeViewItem.LevelProperty) { Converter = (MarginMultiplierConverter)Resource(serviceProvider, "LeftMarginConverter") };
+                Bind(header, Control.MarginProperty, TreeViewItem.LevelProperty, converter: (MarginMultiplierConverter)Resource(serviceProvider, "LeftMarginConverter"));
                 var items = Bind(new ItemsPresenter(), Control.IsVisibleProperty, TreeViewItem.IsExpandedProperty);
                 return new StackPanel { Children = { header, items } };
             }
