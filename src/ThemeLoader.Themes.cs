@@ -19,11 +19,10 @@ namespace CompiledAvaloniaXaml
             // PopParent after the block.
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 3 equals the number of entries added below. If entries are
                 // added or removed, change it to match, otherwise the dictionary may grow more
                 // than once.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 3);
+                dictionary.EnsureCapacity(dictionary.Count + 3);
                 // AddDeferred stores a factory, not a value. BuildKeyGestureConverter runs only
                 // the first time the key is looked up, and it gets the shared context captured
                 // here.
@@ -76,10 +75,9 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 2 matches the style entry and the type-keyed theme added
                 // below.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 2);
+                dictionary.EnsureCapacity(dictionary.Count + 2);
                 dictionary.AddDeferred(
                     ((object)("SukiFlyoutPresenterStyle")),
                     global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((global::System.IntPtr)(delegate* <global::System.IServiceProvider, object>)(&ThemeLoader.FlyoutPresenterClosure.BuildFlyoutPresenterStyle), context)
@@ -114,9 +112,8 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 2 matches the two deferred entries below.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 2);
+                dictionary.EnsureCapacity(dictionary.Count + 2);
                 dictionary.AddDeferred(
                     ((object)("SukiMenuFlyoutPresenterStyle")),
                     global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((global::System.IntPtr)(delegate* <global::System.IServiceProvider, object>)(&ThemeLoader.MenuFlyoutPresenterClosure.BuildMenuFlyoutPresenterStyle), context)
@@ -181,10 +178,9 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 4 covers the two icon entries, "Icons" and the chooser
                 // theme below.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 4);
+                dictionary.EnsureCapacity(dictionary.Count + 4);
                 // The icon geometries are deferred like the themes, so they are built only when
                 // the chooser template first asks for them by key.
                 dictionary.AddDeferred(
@@ -258,9 +254,8 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 2 matches the converter and the tree item theme.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 2);
+                dictionary.EnsureCapacity(dictionary.Count + 2);
                 // LeftMarginConverter is a named resource, so the TreeViewItem theme must resolve
                 // it by this exact key.
                 dictionary.AddDeferred(
@@ -295,10 +290,9 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 20 is the 7 plain values plus the 13 deferred entries
                 // below. Keep the number in step when the list changes.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 20);
+                dictionary.EnsureCapacity(dictionary.Count + 20);
                 // The plain values use double literals (24d and so on) so the stored boxes are
                 // Double and can be assigned to double properties. Int literals would store Int32
                 // values instead.
@@ -406,9 +400,8 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 12 is the 9 plain values plus the 3 deferred themes below.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 12);
+                dictionary.EnsureCapacity(dictionary.Count + 12);
                 // The item height and highlight height are both 40, so the highlight band covers
                 // exactly one item row. Changing one without the other misaligns the selection
                 // band.
@@ -479,9 +472,8 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 2 matches the named style and the Calendar default theme.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 2);
+                dictionary.EnsureCapacity(dictionary.Count + 2);
                 dictionary.AddDeferred(
                     ((object)("SukiCalendarStyle")),
                     global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((global::System.IntPtr)(delegate* <global::System.IServiceProvider, object>)(&ThemeLoader.CalendarClosure.BuildCalendarStyle), context)
@@ -514,10 +506,9 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 2 matches the named style and the CalendarButton default
                 // theme.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 2);
+                dictionary.EnsureCapacity(dictionary.Count + 2);
                 dictionary.AddDeferred(
                     ((object)("SukiCalendarButtonStyle")),
                     global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((global::System.IntPtr)(delegate* <global::System.IServiceProvider, object>)(&ThemeLoader.CalendarButtonClosure.BuildCalendarButtonStyle), context)
@@ -552,10 +543,9 @@ namespace CompiledAvaloniaXaml
             var dictionary = objroot;
             context.PushParent(dictionary);
             {
-                var resources = (object)dictionary as global::Avalonia.Controls.ResourceDictionary;
                 // The extra capacity of 2 matches the named style and the CalendarDayButton
                 // default theme.
-                if (resources != null) resources.EnsureCapacity(resources.Count + 2);
+                dictionary.EnsureCapacity(dictionary.Count + 2);
                 dictionary.AddDeferred(
                     ((object)("SukiCalendarDayButtonStyle")),
                     global::Avalonia.Markup.Xaml.XamlIl.Runtime.XamlIlRuntimeHelpers.DeferredTransformationFactoryV3<object>((global::System.IntPtr)(delegate* <global::System.IServiceProvider, object>)(&ThemeLoader.CalendarDayButtonClosure.BuildCalendarDayButtonStyle), context)
