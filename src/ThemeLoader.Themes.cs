@@ -7,7 +7,7 @@ namespace CompiledAvaloniaXaml
             // The object array hands this file's shared singleton to every builder below through
             // the context. The avares URI is the base for resolving relative resource references
             // inside those builders.
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.MenuItemSingletonHolder.Singleton }, "avares://SukiUI/Theme/MenuItem.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.MenuItemSingletonHolder.Singleton }, "avares://SukiUI/Theme/MenuItem.axaml");
             // RootObject and IntermediateRoot both point at the caller's dictionary, so builders
             // that look up the root see the dictionary being filled rather than a fresh one.
             context.RootObject = objroot;
@@ -68,7 +68,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateFlyoutPresenterTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.FlyoutPresenterSingletonHolder.Singleton }, "avares://SukiUI/Theme/FlyoutPresenter.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.FlyoutPresenterSingletonHolder.Singleton }, "avares://SukiUI/Theme/FlyoutPresenter.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -105,7 +105,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateMenuFlyoutPresenterTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.MenuFlyoutPresenterSingletonHolder.Singleton }, "avares://SukiUI/Theme/MenuFlyoutPresenter.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.MenuFlyoutPresenterSingletonHolder.Singleton }, "avares://SukiUI/Theme/MenuFlyoutPresenter.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -141,7 +141,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateAutoCompleteBoxTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.AutoCompleteBoxSingletonHolder.Singleton }, "avares://SukiUI/Theme/AutoCompleteBox.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.AutoCompleteBoxSingletonHolder.Singleton }, "avares://SukiUI/Theme/AutoCompleteBox.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -171,7 +171,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateManagedFileChooserTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.ManagedFileChooserSingletonHolder.Singleton }, "avares://SukiUI/Theme/ManagedFileChooser.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.ManagedFileChooserSingletonHolder.Singleton }, "avares://SukiUI/Theme/ManagedFileChooser.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -218,7 +218,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateTextResetButtonTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.TextResetButtonSingletonHolder.Singleton }, "avares://SukiUI/Theme/TextResetButton.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.TextResetButtonSingletonHolder.Singleton }, "avares://SukiUI/Theme/TextResetButton.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             // This method adds straight to objroot without PushParent or PopParent. Its single
@@ -247,7 +247,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateTreeViewItemTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.TreeViewItemSingletonHolder.Singleton }, "avares://SukiUI/Theme/TreeViewItem.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.TreeViewItemSingletonHolder.Singleton }, "avares://SukiUI/Theme/TreeViewItem.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -283,7 +283,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateDataGridTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.DataGridSingletonHolder.Singleton }, "avares://SukiUI/Theme/DataGrid.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.DataGridSingletonHolder.Singleton }, "avares://SukiUI/Theme/DataGrid.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -393,7 +393,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateTimePickerTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.TimePickerSingletonHolder.Singleton }, "avares://SukiUI/Theme/TimePicker.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.TimePickerSingletonHolder.Singleton }, "avares://SukiUI/Theme/TimePicker.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -465,7 +465,7 @@ namespace CompiledAvaloniaXaml
         {
             // The calendar files live in a Calendar subfolder, so their base URI differs from the
             // other themes. This affects how relative references in their builders resolve.
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.CalendarSingletonHolder.Singleton }, "avares://SukiUI/Theme/Calendar/Calendar.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.CalendarSingletonHolder.Singleton }, "avares://SukiUI/Theme/Calendar/Calendar.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -499,7 +499,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateCalendarButtonTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.CalendarButtonSingletonHolder.Singleton }, "avares://SukiUI/Theme/Calendar/CalendarButton.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.CalendarButtonSingletonHolder.Singleton }, "avares://SukiUI/Theme/Calendar/CalendarButton.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
@@ -536,7 +536,7 @@ namespace CompiledAvaloniaXaml
         }
         public static unsafe void PopulateCalendarDayButtonTheme(global::System.IServiceProvider serviceProvider, global::Avalonia.Controls.ResourceDictionary objroot)
         {
-            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { (object)ThemeLoader.CalendarDayButtonSingletonHolder.Singleton }, "avares://SukiUI/Theme/Calendar/CalendarDayButton.axaml");
+            var context = new global::XamlIlContext.Context<global::Avalonia.Controls.ResourceDictionary>(serviceProvider, new object[] { ThemeLoader.CalendarDayButtonSingletonHolder.Singleton }, "avares://SukiUI/Theme/Calendar/CalendarDayButton.axaml");
             context.RootObject = objroot;
             context.IntermediateRoot = objroot;
             object root = objroot;
